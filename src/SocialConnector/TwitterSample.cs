@@ -45,7 +45,7 @@ namespace SocialConnector
 
             // A timestamped name keeps each capture distinct, e.g. "ScreenShot 2020-01-02
             // 13.45.10.png".
-            string fileName = System.DateTime.Now.ToString("ScreenShot yyyy-MM-dd HH.mm.ss") + ".png";
+            string fileName = System.DateTime.Now.ToString("'ScreenShot' yyyy-MM-dd HH.mm.ss") + ".png";
 
 
             string imagePath = Application.persistentDataPath + "/" + fileName;
