@@ -89,7 +89,8 @@ namespace UnityEngine
         {
             this.name = name;
             this.inScene = inScene;
-            transform = AddComponent<Transform>();
+            transform = new Transform { gameObject = this };
+            components.Add(transform);
             if (inScene)
             {
                 EngineHost.objects.Add(this);
