@@ -108,7 +108,12 @@ namespace UnityEngine
                     Call(behaviour, "Awake");
                 }
             }
-            objects.Where(o => o.transform.parent == gameObject.transform).ToList().ForEach(Wake);
+            Children(gameObject).ForEach(Wake);
+        }
+
+        internal static List<GameObject> Children(GameObject parent)
+        {
+            return objects.Where(o => o.transform.parent == parent.transform).ToList();
         }
 
         static IEnumerable<Behaviour> Live()

@@ -51,7 +51,7 @@ namespace UnityEngine
         public static void Destroy(Object obj)
         {
             GameObject gameObject = (GameObject)obj;
-            foreach (GameObject child in EngineHost.objects.Where(o => o.transform.parent == gameObject.transform).ToList())
+            foreach (GameObject child in EngineHost.Children(gameObject))
             {
                 Destroy(child);
             }
