@@ -77,15 +77,23 @@ public static partial class Game
     public static string Screen()
     {
         List<string> lines = new List<string> { "scene: " + SceneManager.GetActiveScene().name };
-        foreach (Graphic graphic in UnityEngine.Object.FindObjectsOfType<Graphic>())
+        foreach (MonoBehaviour shown in UnityEngine.Object.FindObjectsOfType<MonoBehaviour>())
         {
-            if (graphic is Text text && text.text != "")
+            if (shown is Text text && text.text != "")
             {
-                lines.Add(graphic.gameObject.name + ": " + text.text.Replace("\n", " "));
+                lines.Add(shown.gameObject.name + ": " + text.text.Replace("\n", " "));
             }
-            else if (graphic is Image image && image.sprite != null)
+            else if (shown is Image image && image.sprite != null)
             {
-                lines.Add(graphic.gameObject.name + ": [" + image.sprite.name + "]");
+                lines.Add(shown.gameObject.name + ": [" + image.sprite.name + "]");
+            }
+            else if (shown is CanvasScaler scaler)
+            {
+                lines.Add(shown.gameObject.name + ": match " + scaler.matchWidthOrHeight.ToString(CultureInfo.InvariantCulture));
+            }
+            else if (shown is Scrollbar scrollbar)
+            {
+                lines.Add(shown.gameObject.name + ": scrolled " + scrollbar.value.ToString(CultureInfo.InvariantCulture));
             }
         }
         lines.Add("taps: " + string.Join(" ", taps.Keys.Where(CanTap)));
