@@ -96,14 +96,14 @@ public class PraiseTests : GameTest
     }
 
     [Fact]
-    public void ShareSendsTheOpeningScreenshotThenAFreshDatedOne()
+    public void ShareSendsOneFreshDatedScreenshotASecondLater()
     {
         Praise(1);
         string image = Path.Combine(Application.persistentDataPath, "image.png");
         Assert.True(File.Exists(image));
         Printed();
         Tap("Share", 0f);
-        Assert.Contains("[share] I solved a riddle! https://example.com/riddles " + Application.persistentDataPath + "/image.png (image found)", Printed());
+        Assert.DoesNotContain("[share]", Printed());
         EngineHost.RunSeconds(1.1f);
         Assert.Matches(@"\[share\] I solved a riddle! https://example.com/riddles .*/ScreenShot \d{4}-\d\d-\d\d \d\d\.\d\d\.\d\d\.png \(image found\)", Printed());
     }

@@ -25,15 +25,13 @@ namespace SocialConnector
             audioSource = this.gameObject.AddComponent<AudioSource>();
         }
         /// <summary>
-        /// Plays the decision sound, shares at once, then captures and shares a fresh timestamped
-        /// screenshot.
+        /// Plays the decision sound, then captures and shares a fresh timestamped screenshot.
         /// </summary>
         public void SConnector()
         {
             audioSource.clip = Resources.Load("SE/decision22") as AudioClip;
             audioSource.volume = 0.1f;
             audioSource.Play();
-            SocialConnector.Share(text, url, imagePath);
             StartCoroutine(ShareScreenShot());
         }
         /// <summary>
