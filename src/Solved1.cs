@@ -84,14 +84,14 @@ public class Solved1 : MonoBehaviour
     public GameObject Mark79;
     public GameObject Mark80;
 
-    List<System.Int32> FlgList;
+    List<int> FlgList;
     List<GameObject> MarkList;
 
     void Start()
     {
         // Index 0 is a placeholder so that list index i matches question number i and key "Flg" +
         // i, from 1 to 80.
-        FlgList = new List<System.Int32>() { 0 };
+        FlgList = new List<int>() { 0 };
         for (int i = 1; i <= 80; i++)
         {
             // Missing keys default to 0, meaning unsolved; only the exact value 1 lights a mark
