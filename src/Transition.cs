@@ -7,7 +7,7 @@ using UnityEngine.UI;
 /// Drives fades, background swaps and audio cues by the current page of MeruController.
 /// </summary>
 public class Transition : MonoBehaviour {
-    Coroutine Daisuu;
+    Coroutine FadeIn;
     public Sprite sprite1;
     public Sprite sprite2;
     public GameObject BuckUI;
@@ -56,22 +56,22 @@ public class Transition : MonoBehaviour {
 
         if(MeruController.textPage1 == 3)
         {
-            Daisuu = StartCoroutine(StartFadeIn(this.gameObject));
+            FadeIn = StartCoroutine(StartFadeIn(this.gameObject));
             BGMController.GetComponent<AudioSource>().Pause();
         } else if(MeruController.textPage1 == 4)
         {
-            // Daisuu must have been set on page 3 or StopCoroutine receives null.
-            StopCoroutine(Daisuu);
+            // FadeIn must have been set on page 3 or StopCoroutine receives null.
+            StopCoroutine(FadeIn);
             StartCoroutine(StartFadeOut(this.gameObject,BuckUI,sprite1));
             Voice.Play();
         }
         else if(MeruController.textPage1 == 15)
         {
-            Daisuu = StartCoroutine(StartFadeIn(this.gameObject));
+            FadeIn = StartCoroutine(StartFadeIn(this.gameObject));
             Voice.Stop();
         }else if (MeruController.textPage1 == 16)
         {
-            StopCoroutine(Daisuu);
+            StopCoroutine(FadeIn);
             StartCoroutine(StartFadeOut(this.gameObject,BuckUI,sprite2));
             BGMController.GetComponent<AudioSource>().UnPause();
         }

@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class Transition2 : MonoBehaviour
 {
-    Coroutine Daisuu;
+    Coroutine FadeIn;
     public Sprite sprite1;
     public GameObject BuckUI;
    
@@ -13,12 +13,12 @@ public class Transition2 : MonoBehaviour
     {
         if (MeruController2.textPage2 == 12)
         {
-            Daisuu = StartCoroutine(Transition.StartFadeIn(this.gameObject));
+            FadeIn = StartCoroutine(Transition.StartFadeIn(this.gameObject));
         }
         else if (MeruController2.textPage2 == 13)
         {
-            // Relies on page 12 having run first so Daisuu holds the fade-in coroutine.
-            StopCoroutine(Daisuu);
+            // Relies on page 12 having run first to start FadeIn.
+            StopCoroutine(FadeIn);
             StartCoroutine(Transition.StartFadeOut(this.gameObject, BuckUI, sprite1));
         }
     }

@@ -7,7 +7,7 @@ using UnityEngine;
 /// </summary>
 public class Transition3 : MonoBehaviour
 {
-    Coroutine Daisuu;
+    Coroutine FadeIn;
     public Sprite sprite1;
     public Sprite sprite2;
     public GameObject BuckUI;
@@ -18,30 +18,30 @@ public class Transition3 : MonoBehaviour
         // Pages 9/11, 22/23 and 28/30 pair up; each stop needs its own earlier start.
         if (MeruController3.textPage3 == 9)
         {
-            Daisuu = StartCoroutine(Transition.StartFadeIn(this.gameObject));
+            FadeIn = StartCoroutine(Transition.StartFadeIn(this.gameObject));
             GetComponent<AudioSource>().Stop();
         }
         else if (MeruController3.textPage3 == 11)
         {
-            StopCoroutine(Daisuu);
+            StopCoroutine(FadeIn);
             StartCoroutine(Transition.StartFadeOut(this.gameObject, BuckUI, sprite1));
         }
         else if (MeruController3.textPage3 == 22)
         {
-            Daisuu = StartCoroutine(Transition.StartFadeIn(this.gameObject));
+            FadeIn = StartCoroutine(Transition.StartFadeIn(this.gameObject));
         }else if (MeruController3.textPage3 == 23)
         {
-            StopCoroutine(Daisuu);
+            StopCoroutine(FadeIn);
             StartCoroutine(Transition.StartFadeOut(this.gameObject, BuckUI, sprite1));
         }
         else if(MeruController3.textPage3 == 28)
         {
-            Daisuu = StartCoroutine(Transition.StartFadeIn(this.gameObject));
+            FadeIn = StartCoroutine(Transition.StartFadeIn(this.gameObject));
             StartCoroutine(BGMFadeOut(BGMController.GetComponent<AudioSource>()));
         }
         else if (MeruController3.textPage3 == 30)
         {
-            StopCoroutine(Daisuu);
+            StopCoroutine(FadeIn);
             StartCoroutine(Transition.StartFadeOut(this.gameObject, BuckUI, sprite2));
         }
     }

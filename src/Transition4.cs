@@ -6,7 +6,7 @@ using UnityEngine.UI;
 /// </summary>
 public class Transition4 : MonoBehaviour
 {
-    Coroutine Daisuu;
+    Coroutine FadeIn;
     public Sprite sprite1;
     public GameObject BuckUI;
     public AudioClip clip1;
@@ -41,11 +41,11 @@ public class Transition4 : MonoBehaviour
         }
         else if (MeruController4.textPage4 == 26)
         {
-            Daisuu = StartCoroutine(Transition.StartFadeIn(this.gameObject));
+            FadeIn = StartCoroutine(Transition.StartFadeIn(this.gameObject));
         }else if (MeruController4.textPage4 == 28)
         {
             // Needs the fade-in started on page 26.
-            StopCoroutine(Daisuu);
+            StopCoroutine(FadeIn);
             StartCoroutine(Transition.StartFadeOut(this.gameObject, BuckUI, sprite1));
         }
     }
