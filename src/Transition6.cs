@@ -11,19 +11,19 @@ public class Transition6 : MonoBehaviour
     public GameObject BGMController;
     public void BGMChange()
     {
-        AudioSource Voice = BGMController.GetComponent<AudioSource>();
+        AudioSource BGM = BGMController.GetComponent<AudioSource>();
         if (MeruController6.textPage6 == 7)
         {
-            Voice.PlayOneShot(clip1, 1.0f);
+            BGM.PlayOneShot(clip1, 1.0f);
         }
         else if(MeruController6.textPage6 == 13)
         {
-            Voice.Play();
+            BGM.Play();
         }else if(MeruController6.textPage6 == 18)
         {
             // Cross-fade: the old track fades out while this object's source starts at zero and
             // rises.
-            StartCoroutine(BGMFadeOut(Voice));
+            StartCoroutine(BGMFadeOut(BGM));
             GetComponent<AudioSource>().Play();
             StartCoroutine(BGMFadeIn(GetComponent<AudioSource>()));
         }
